@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class BulletController : MonoBehaviour {
+	
+	public static int bulletpower=1;
+	int lifecounter;
+	GameObject blst;
+	GameObject blastEffect2;
+	// Use this for initialization
+	void Start () {
+		// Lifetime counts frames, not seconds, so it lasts longer at lower frame rates.
+		lifecounter=1000;
+		blst=GameObject.Find("Explosion_01Small").transform.gameObject;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		lifecounter--;
+		if(lifecounter<=0)
+		{
+			DestroyObject(gameObject);
+		}
+		
+	}
+	void OnCollisionEnter(Collision col)
+	{
+		blst.SetActive (true);
+		// Activating the scene template first makes the copy start active.
+		blastEffect2 = Instantiate(blst,  transform.position,Quaternion.identity) as GameObject;
+		Destroy(gameObject);
+	}
+
+	void DestroyBullet()
+	{
+		Destroy (gameObject);
+	}
+	
+}
