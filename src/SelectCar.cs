@@ -1,0 +1,4 @@
+public class SelectCar
+{
+	public static int clickCount;
+}
