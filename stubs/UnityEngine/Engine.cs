@@ -172,7 +172,7 @@ namespace UnityEngine
 			if (o.dead) return;
 			o.dead = true;
 			GameObject g = o as GameObject;
-			if (g == null) { ((Component)o).gameObject.comps.Remove((Component)o); return; }
+			if (ReferenceEquals(g, null)) { ((Component)o).gameObject.comps.Remove((Component)o); return; }
 			scene.Remove(g);
 			foreach (Component c in g.comps) c.dead = true;
 			foreach (Transform t in g.transform) Kill(t.gameObject);

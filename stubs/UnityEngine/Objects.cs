@@ -37,7 +37,8 @@ namespace UnityEngine
 		public GameObject(string name)
 		{
 			this.name = name;
-			transform = AddComponent<Transform>();
+			transform = new Transform { gameObject = this };
+			comps.Add(transform);
 			Engine.scene.Add(this);
 		}
 		public GameObject gameObject { get { return this; } }
