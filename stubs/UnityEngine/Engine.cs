@@ -64,11 +64,10 @@ namespace UnityEngine
 			Input.down = pressed && !Input.button;
 			Input.up = !pressed && Input.button;
 			Input.button = pressed;
-			Physics.Step();
-			MonoBehaviour[] live = Live<MonoBehaviour>().ToArray();
-			foreach (MonoBehaviour b in live)
+			foreach (MonoBehaviour b in Live<MonoBehaviour>())
 				if (Runs(b) && !b.started) { b.started = true; Call(b, "Start"); }
-			foreach (MonoBehaviour b in live)
+			Physics.Step();
+			foreach (MonoBehaviour b in Live<MonoBehaviour>())
 				if (Runs(b)) Call(b, "Update");
 			foreach (Routine r in routines.ToArray())
 				if (r.owner.dead) routines.Remove(r);
