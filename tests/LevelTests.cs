@@ -173,8 +173,11 @@ public class BulletTests : Play
 	[Fact]
 	public void CollisionLeavesAnExplosionCopyAndRemovesTheBullet()
 	{
-		DriveToHut("LEVEL2");
+		Host.Start("LEVEL2");
+		Host.Wait(2.6f);
 		Host.Tap(FireX, ButtonY);
+		Host.Wait(1.5f);
+		Assert.Contains("bullet(Clone)", log.ToString());
 		Assert.NotNull(Get("Explosion_01Small(Clone)"));
 		Assert.False(shoot.bulletshot);
 	}

@@ -18,8 +18,10 @@ public class TruckSelectionTests : Play
 		Host.Tap(384, 550);
 		Assert.Equal("tankselection", Scene);
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 4);
-		PlayerPrefs.SetString(gameEnum.Gun5unlocked, "true");
 		Host.Start("tankselection");
+		Host.Wait(0.1f);
+		Assert.True(Get("truck5lock").activeInHierarchy);
+		PlayerPrefs.SetString(gameEnum.Gun5unlocked, "true");
 		Host.Wait(0.1f);
 		Assert.False(Get("truck2lock").activeInHierarchy);
 		Assert.False(Get("truck3lock").activeInHierarchy);
@@ -128,7 +130,7 @@ public class StoreTests : Play
 		Host.Tap(660, 245);
 		Assert.Equal(1, SwipeManager.Instance.selectedIndex);
 		Assert.Equal(1200, PlayerPrefs.GetInt("TotalCoins"));
-		Host.Drag(640, 245, 310, 245);
+		Host.Drag(640, 245, 670, 245);
 		Assert.Equal(1200, PlayerPrefs.GetInt("TotalCoins"));
 	}
 }
