@@ -55,7 +55,10 @@ namespace UnityEngine
 			if (Loaded != null) Loaded(name);
 		}
 
-		/// <summary>Runs one frame with the pointer at (x, y) in pixels, origin bottom left.</summary>
+		/// <summary>
+		/// Runs one frame with the pointer at (x, y) in pixels, origin bottom left: Start, physics,
+		/// Update, coroutines and invokes, OnGUI, then what was destroyed goes and a scene loads.
+		/// </summary>
 		public static void Frame(float x, float y, bool pressed)
 		{
 			frame++;
@@ -72,7 +75,7 @@ namespace UnityEngine
 			foreach (Routine r in routines.ToArray())
 				if (r.owner.dead) routines.Remove(r);
 				else if (Time.time >= r.at && routines.Contains(r)) Step(r);
-			foreach (MonoBehaviour b in Live<MonoBehaviour>().ToArray())
+			foreach (MonoBehaviour b in Live<MonoBehaviour>())
 				if (Runs(b)) { GUI.Reset(); Call(b, "OnGUI"); }
 			foreach (Tuple<Object, float> d in doomed.ToArray())
 				if (d.Item2 <= Time.time + 0.001f) { doomed.Remove(d); Kill(d.Item1); }
