@@ -7,9 +7,13 @@ public static class Host
 {
 	static float x, y;
 
-	public static void Start(string scene)
+	static Host()
 	{
 		Scenes.Register();
+	}
+
+	public static void Start(string scene)
+	{
 		Engine.Load(scene);
 	}
 

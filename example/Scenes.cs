@@ -44,12 +44,13 @@ public static class Scenes
 		Make(name, x, y).AddComponent<GUITexture>().pixelInset = new Rect(0, 0, width, height);
 	}
 
-	/// <summary>The camera's rays meet boxes at z 10, one world unit a screen pixel.</summary>
-	static void Camera()
+	/// <summary>Its rays, one world unit a screen pixel, meet the tap targets at z 10.</summary>
+	static GameObject Camera()
 	{
 		GameObject camera = Make("Main Camera");
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
+		return camera;
 	}
 
 	static void Sounds()
@@ -61,8 +62,7 @@ public static class Scenes
 
 	static void TankSelection()
 	{
-		Camera();
-		tankselection showroom = GameObject.Find("Main Camera").AddComponent<tankselection>();
+		tankselection showroom = Camera().AddComponent<tankselection>();
 		showroom.prev = new GUIStyle();
 		showroom.next = new GUIStyle();
 		Make("selectedBikeData").AddComponent<selectedBikeData>();
@@ -133,8 +133,7 @@ public static class Scenes
 	/// </summary>
 	static void Level(int n)
 	{
-		Camera();
-		GameObject.Find("Main Camera").transform.localPosition = new Vector3(0, 10, -10);
+		Camera().transform.localPosition = new Vector3(0, 10, -10);
 		GameObject truck = Box("truck", 0, 0, 0, new Vector3(2, 2, 4));
 		truck.tag = "Player";
 		truck.AddComponent<Rigidbody>().isKinematic = true;
