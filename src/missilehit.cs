@@ -40,7 +40,11 @@ public class missilehit : MonoBehaviour
 			{
 				// iscollider keeps this from running again until waitforgo clears it.
 				iscollider=true;
-				gameObject.AddComponent<BoxCollider>();
+				if(GetComponent<BoxCollider>() == null)
+				{
+					gameObject.AddComponent<BoxCollider>();
+				}
+				GetComponent<BoxCollider>().enabled = true;
 				GetComponent<BoxCollider>().size = new Vector3(20,4,1);
 
 				// The destroy prompt is shown for 3 s on level 1 only.

@@ -18,10 +18,9 @@ public class rotategun : MonoBehaviour
 	{
 		if(Input.GetMouseButton(0))
 		{
-				// The drag is scaled by Time.time, so one axis unit adds 2 degrees at 20 s into
-				// the scene but 6 at 60 s.
-				xrot += Input.GetAxis("Mouse X") * Time.time * 0.1f;
-				yrot += Input.GetAxis("Mouse Y")* Time.time * 0.1f;
+				// One axis unit of drag adds 0.1 degrees, however long the scene has run.
+				xrot += Input.GetAxis("Mouse X") * 0.1f;
+				yrot += Input.GetAxis("Mouse Y")* 0.1f;
 				// yrot is kept within -30 to 30 while the button is held.
 				yrot=Mathf.Clamp(yrot, -30, 30);
 				

@@ -133,13 +133,13 @@ public class selectedBikeData : MonoBehaviour
                         vehicleID = 3;
                     goToOtherLevel();
                     }
-                    if (hit.transform.name == "truck4c" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 4 || hit.transform.name == "truck4c" && PlayerPrefs.GetString(gameEnum.Gun4unlocked) == "true")
+                    if (hit.transform.name == "truck4c" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5 || hit.transform.name == "truck4c" && PlayerPrefs.GetString(gameEnum.Gun4unlocked) == "true")
                    {
                         selectedbike="vehicle4";
                         vehicleID = 4;
                     goToOtherLevel();
                     }
-                    if (hit.transform.name == "truck5c" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5 || hit.transform.name == "truck5c" && PlayerPrefs.GetString(gameEnum.Gun5unlocked) == "true")
+                    if (hit.transform.name == "truck5c" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 7 || hit.transform.name == "truck5c" && PlayerPrefs.GetString(gameEnum.Gun5unlocked) == "true")
                    {
                         selectedbike="vehicle5";
                         vehicleID = 5;

@@ -28,8 +28,15 @@ public class TruckTests : Play
 	public void DragTurnsTheGuns()
 	{
 		Host.Start("LEVEL2");
+		Transform gun = Get("gun6").transform;
+		float before = gun.localEulerAngles.y;
 		Host.Drag(600, 400, 700, 400);
-		Assert.True(Get("gun6").transform.localEulerAngles.y < -1);
+		float turn = gun.localEulerAngles.y - before;
+		Assert.True(turn < -1);
+		Host.Wait(20);
+		before = gun.localEulerAngles.y;
+		Host.Drag(600, 400, 700, 400);
+		Assert.Equal(turn, gun.localEulerAngles.y - before, 2);
 	}
 }
 
@@ -165,6 +172,7 @@ public class CarGroupTests : Play
 		JControlledCar.zombieskilled = 3;
 		Host.Wait(0.1f);
 		Assert.True(Get("destoyproceed").activeInHierarchy);
+		Assert.True(Get("cars").GetComponent<BoxCollider>().enabled);
 	}
 }
 
