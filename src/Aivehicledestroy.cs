@@ -8,7 +8,7 @@ public class Aivehicledestroy : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		i=0;
-		point.gameObject.SetActive(false);
+		point.SetActive(false);
 		isexist =false;
 	}
 	
@@ -17,7 +17,7 @@ public class Aivehicledestroy : MonoBehaviour {
 		// The marker child is shown once this body turns kinematic.
 		if(rigidbody.isKinematic)
 		{
-			point.gameObject.SetActive(true);
+			point.SetActive(true);
 		}
 	}
 
@@ -40,9 +40,9 @@ public class Aivehicledestroy : MonoBehaviour {
 					t.gameObject.AddComponent<Rigidbody>();
 					t.rigidbody.AddExplosionForce(500.0f, transform.position, 10);
 					
-					if(t.transform.name=="point")
+					if(t.name=="point")
 					{
-						GetComponent<Aivehicledestroy>().enabled=false;
+						enabled=false;
 						Destroy(t.gameObject,1.0f);
 					}
 				}
@@ -58,9 +58,9 @@ public class Aivehicledestroy : MonoBehaviour {
 				t.gameObject.AddComponent<Rigidbody>();
 				t.rigidbody.AddExplosionForce(500.0f, transform.position, 10);
 				
-				if(t.transform.name=="point")
+				if(t.name=="point")
 				{
-					GetComponent<Aivehicledestroy>().enabled=false;
+					enabled=false;
 					Destroy(t.gameObject,1.0f);
 				}
 			}

@@ -10,7 +10,7 @@ public class BulletController : MonoBehaviour {
 	void Start () {
 		// Lifetime counts frames, not seconds, so it lasts longer at lower frame rates.
 		lifecounter=1000;
-		blst=GameObject.Find("Explosion_01Small").transform.gameObject;
+		blst=GameObject.Find("Explosion_01Small");
 	}
 	
 	// Update is called once per frame

@@ -100,14 +100,14 @@ public class EnemyHutControler : MonoBehaviour {
 		if(col.gameObject.tag =="Bulletkk")
 		{
 			
-				if(gameObject.GetComponent<EnemyHutControler>().enemyshoot==false)
+				if(enemyshoot==false)
 			{
 			
 				// Resetting the timer makes the first return shot come 2.5 seconds after the first
 				// hit, not at once.
 				enlastShoot=Time.time;
-				gameObject.GetComponent<EnemyHutControler>().enemyshoot=true;
-				gameObject.GetComponent<EnemyHutControler>().HealthBar.SetActive(true);
+				enemyshoot=true;
+				HealthBar.SetActive(true);
 			}
 			
 				AudioSource.PlayClipAtPoint (Resources.Load("Blast") as AudioClip, GameObject.FindWithTag ("MainCamera").transform.position);
@@ -167,7 +167,7 @@ public class EnemyHutControler : MonoBehaviour {
 		// Normalizing keeps the push at 4000 whatever the distance to the player.
 		targetdir.Normalize();
 		
-		kkbullet=Instantiate (Resources.Load("enemyBullet") as GameObject)as GameObject;
+		kkbullet=Instantiate (Resources.Load("enemyBullet"))as GameObject;
 		kkbullet.transform.position = arrow.transform.position;
 		kkbullet.rigidbody.isKinematic=false;
 			kkbullet.rigidbody.AddForce (targetdir * 4000);	

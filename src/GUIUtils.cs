@@ -34,12 +34,9 @@ public class GUIUtils : MonoBehaviour
 
         float pageres = 1280f;
         float minscreen = 480f;
-        GUITexture button = GameObject.Find(buttonName)
-        .guiTexture;
-        float buttonwidth = button.gameObject
-        .guiTexture.pixelInset.width;
-        float buttonheight = button.gameObject
-        .guiTexture.pixelInset.height;
+        GUITexture button = GameObject.Find(buttonName).guiTexture;
+        float buttonwidth = button.pixelInset.width;
+        float buttonheight = button.pixelInset.height;
         xfun(buttonwidth, buttonheight);
         xdashfun(buttonwidth, pageres, minscreen);
         // This must run after xdashfun, because it reads the field that xdashfun sets. ydashval

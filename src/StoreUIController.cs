@@ -25,6 +25,6 @@ public class StoreUIController : MonoBehaviour
 
 	public void playButtonSound()
 	{
-		GameManager.Mee.soundManager.GetComponent<AudioSource>().audio.Play();
+		GameManager.Mee.soundManager.audio.Play();
 	}
 }

@@ -50,54 +50,54 @@ public class levelselection : MonoBehaviour
 	{
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2)
 		{
-			level2.gameObject.SetActive(false);
+			level2.SetActive(false);
 		}
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3)
 		{
-			level3.gameObject.SetActive(false);
+			level3.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4)
 		{
-			level4.gameObject.SetActive(false);
+			level4.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>= 5)
 		{
-			level5.gameObject.SetActive(false);
+			level5.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6)
 		{
-			level6.gameObject.SetActive(false);
+			level6.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7)
 		{
-			level7.gameObject.SetActive(false);
+			level7.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8)
 		{
-			level8.gameObject.SetActive(false);
+			level8.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9)
 		{
-			level9.gameObject.SetActive(false);
+			level9.SetActive(false);
 		}
 		
 		
 		if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 10)
 		{
-			level10.gameObject.SetActive(false);
+			level10.SetActive(false);
 		}
 		
 	}
@@ -108,7 +108,7 @@ public class levelselection : MonoBehaviour
 		{
 			// The same tap can both hit a GUI button and pick a level, since the raycast below
 			// still runs after clickcontrol.
-			clickcontrol((Vector2) Input.mousePosition);
+			clickcontrol(Input.mousePosition);
 
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit;
@@ -237,7 +237,7 @@ public class levelselection : MonoBehaviour
 	
 	void playButtonSound()
 	{
-		GameManager.Mee.soundManager.GetComponent<AudioSource>().audio.Play();
+		GameManager.Mee.soundManager.audio.Play();
 	}
 	
 	/// <summary>
@@ -249,7 +249,7 @@ public class levelselection : MonoBehaviour
 		
 		
 		yield return new WaitForSeconds(1f);
-		Loading.levelName = "" + selectedlevel;
+		Loading.levelName = selectedlevel;
 		Application.LoadLevel("Loading");
 		
 	}

@@ -27,9 +27,9 @@ public class missilehit : MonoBehaviour
 	}
 	IEnumerator waitfordestoryproceed()
 	{
-		JControlledCar.destoyproceed.gameObject.SetActive(true);
+		JControlledCar.destoyproceed.SetActive(true);
 		yield return new WaitForSeconds(3f);
-		JControlledCar.destoyproceed.gameObject.SetActive(false);
+		JControlledCar.destoyproceed.SetActive(false);
 	}
 	void Update () 
 	{
@@ -115,9 +115,9 @@ public class missilehit : MonoBehaviour
 	
 	IEnumerator waitforwelldon()
 	{
-		JControlledCar.welldone.gameObject.SetActive(true);
+		JControlledCar.welldone.SetActive(true);
 		yield return new WaitForSeconds(3f);
-		JControlledCar.welldone.gameObject.SetActive(false);
+		JControlledCar.welldone.SetActive(false);
 	}
 	/// <summary>
 	/// Every hit removes the current bullet. The fifth gives each child a 0.2 mass rigidbody and

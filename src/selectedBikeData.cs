@@ -234,7 +234,7 @@ public class selectedBikeData : MonoBehaviour
     {
         // The inset is rebuilt at the origin with its current width and height, passed through
         // ScaleController.scaledRect.
-        guiObject.pixelInset = ScaleController.scaledRect(0, 0, guiObject.gameObject.guiTexture.pixelInset.width, guiObject.gameObject.guiTexture.pixelInset.height);
+        guiObject.pixelInset = ScaleController.scaledRect(0, 0, guiObject.pixelInset.width, guiObject.pixelInset.height);
     }
 
     public static void unlockShareBike()
