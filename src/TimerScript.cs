@@ -49,7 +49,7 @@ public class TimerScript : MonoBehaviour
 			{
 				minutes=0;
 				seconds=0;
-				GameObject.Find("TimerTEXT").guiText.text=(minutes.ToString("f0")+":0"+seconds.ToString("f0"));
+				TimerTEXT.text=(minutes.ToString("f0")+":0"+seconds.ToString("f0"));
 			}
 		}
 		else
@@ -62,9 +62,9 @@ public class TimerScript : MonoBehaviour
 		
 		// Pads single digits, so 7 seconds shows as 1:07.
 		if(Mathf.Round(seconds)<=9f)
-		GameObject.Find("TimerTEXT").guiText.text=(minutes.ToString("f0")+":0"+seconds.ToString("f0"));
+		TimerTEXT.text=(minutes.ToString("f0")+":0"+seconds.ToString("f0"));
 		else
-		GameObject.Find("TimerTEXT").guiText.text=(minutes.ToString("f0")+":"+seconds.ToString("f0"));
+		TimerTEXT.text=(minutes.ToString("f0")+":"+seconds.ToString("f0"));
 	}
 	
 }
