@@ -34,30 +34,25 @@ public class tankselection : MonoBehaviour {
             // A Lerp factor of deltaTime closes that fraction of the remaining gap each frame,
             // about 1.7% at 60 fps. The easing slows as it nears the marker, while rotation snaps
             // to the marker at once.
-            case 1: transform.position = Vector3.Lerp(transform.position, cube1.transform.position, Time.deltaTime * 1f);
-                transform.localEulerAngles = new Vector3(cube1.transform.localEulerAngles.x ,
-                    cube1.transform.localEulerAngles.y,cube1.transform.localEulerAngles.z);
+            case 1: transform.position = Vector3.Lerp(transform.position, cube1.transform.position, Time.deltaTime);
+                transform.localEulerAngles = cube1.transform.localEulerAngles;
                 break;
-            case 2: transform.position = Vector3.Lerp(transform.position, cube2.transform.position, Time.deltaTime * 1f);
-              transform.localEulerAngles = new Vector3(cube2.transform.localEulerAngles.x , 
-                    cube2.transform.localEulerAngles.y, cube2.transform.localEulerAngles.z);
+            case 2: transform.position = Vector3.Lerp(transform.position, cube2.transform.position, Time.deltaTime);
+              transform.localEulerAngles = cube2.transform.localEulerAngles;
                 break;
 
-            case 3: transform.position = Vector3.Lerp(transform.position, cube3.transform.position, Time.deltaTime * 1f);
-               transform.localEulerAngles = new Vector3(cube3.transform.localEulerAngles.x , 
-                    cube3.transform.localEulerAngles.y, cube3.transform.localEulerAngles.z);
+            case 3: transform.position = Vector3.Lerp(transform.position, cube3.transform.position, Time.deltaTime);
+               transform.localEulerAngles = cube3.transform.localEulerAngles;
                 break;
 
             case 4:
-                transform.localEulerAngles = new Vector3(cube4.transform.localEulerAngles.x,
-                    cube4.transform.localEulerAngles.y, cube4.transform.localEulerAngles.z);
-                transform.position = Vector3.Lerp(transform.position, cube4.transform.position, Time.deltaTime * 1f);
+                transform.localEulerAngles = cube4.transform.localEulerAngles;
+                transform.position = Vector3.Lerp(transform.position, cube4.transform.position, Time.deltaTime);
                 break;
 
             case 5:
-                transform.localEulerAngles = new Vector3(cube5.transform.localEulerAngles.x ,
-                    cube5.transform.localEulerAngles.y, cube5.transform.localEulerAngles.z);
-                transform.position = Vector3.Lerp(transform.position, cube5.transform.position, Time.deltaTime * 1f);
+                transform.localEulerAngles = cube5.transform.localEulerAngles;
+                transform.position = Vector3.Lerp(transform.position, cube5.transform.position, Time.deltaTime);
                 break;
 
         }
