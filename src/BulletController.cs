@@ -4,13 +4,13 @@ public class BulletController : MonoBehaviour {
 	
 	public static int bulletpower=1;
 	int lifecounter;
-	GameObject blst;
+	GameObject blastEffectSmall;
 	GameObject blastEffect2;
 	// Use this for initialization
 	void Start () {
 		// Lifetime counts frames, not seconds, so it lasts longer at lower frame rates.
 		lifecounter=1000;
-		blst=GameObject.Find("Explosion_01Small");
+		blastEffectSmall=GameObject.Find("Explosion_01Small");
 	}
 	
 	// Update is called once per frame
@@ -24,9 +24,9 @@ public class BulletController : MonoBehaviour {
 	}
 	void OnCollisionEnter(Collision col)
 	{
-		blst.SetActive (true);
+		blastEffectSmall.SetActive (true);
 		// Activating the scene template first makes the copy start active.
-		blastEffect2 = Instantiate(blst,  transform.position,Quaternion.identity) as GameObject;
+		blastEffect2 = Instantiate(blastEffectSmall,  transform.position,Quaternion.identity) as GameObject;
 		Destroy(gameObject);
 	}
 

@@ -26,7 +26,7 @@ public class EnemyHutControler : MonoBehaviour {
 	public bool enemyType1;
 	public bool enemyType2;
 
-	private GameObject kkbullet;
+	private GameObject enemyBullet;
 	GameObject targetpt;
 	public GameObject arrow;
 	
@@ -167,9 +167,9 @@ public class EnemyHutControler : MonoBehaviour {
 		// Normalizing keeps the push at 4000 whatever the distance to the player.
 		targetdir.Normalize();
 		
-		kkbullet=Instantiate (Resources.Load("enemyBullet"))as GameObject;
-		kkbullet.transform.position = arrow.transform.position;
-		kkbullet.rigidbody.isKinematic=false;
-			kkbullet.rigidbody.AddForce (targetdir * 4000);	
+		enemyBullet=Instantiate (Resources.Load("enemyBullet"))as GameObject;
+		enemyBullet.transform.position = arrow.transform.position;
+		enemyBullet.rigidbody.isKinematic=false;
+			enemyBullet.rigidbody.AddForce (targetdir * 4000);	
 	}
 }
